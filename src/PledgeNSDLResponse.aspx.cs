@@ -6,7 +6,6 @@ using FT.PGBL.PledgeProcess;
 using FT.GenericBL;
 using FT.Constant;
 using System.Security.Cryptography;
-using System.Collections.Specialized;
 
 public partial class PledgeNSDLResponse : System.Web.UI.Page
 {
@@ -29,7 +28,7 @@ public partial class PledgeNSDLResponse : System.Web.UI.Page
                     string tenantuuid = Convert.ToString(Request.Headers["requestReference"]);
                     if (!string.IsNullOrWhiteSpace(tenantuuid) && !string.IsNullOrWhiteSpace(strPledgeResp))
                     {
-                        ProcessPledgeResponse.ProcessResponse(Constants.C_S_NSDL, tenantuuid, (NameValueCollection)null, strPledgeResp);
+                        ProcessPledgeResponse.ProcessResponse(Constants.C_S_NSDL, tenantuuid, null, strPledgeResp);
                     }
                     else
                     {
